@@ -316,7 +316,7 @@ namespace PB2IMG2
 								{
 									if(k != totaly)
 									{
-										if (img.GetPixel(i,j).A == 255)
+										if (img.GetPixel(i,k).A == 255)
 										{
 											if (img.GetPixel(i,j).R == img.GetPixel(i,k).R)
 											{
@@ -473,7 +473,7 @@ namespace PB2IMG2
 							{
 								if(k != totalx)
 								{
-									if (img.GetPixel(i,j).A == 255)
+									if (img.GetPixel(k,j).A == 255)
 									{
 										if (img.GetPixel(i,j).R == img.GetPixel(k,j).R)
 										{
@@ -985,6 +985,8 @@ namespace PB2IMG2
 									{
 										if(listbox.Items.Contains( x + " " + j) == true)
 											break;
+										else if (img.GetPixel(x,j).A != 255)
+											break;
 										else if (img.GetPixel(i,j).R != img.GetPixel(x,j).R)
 											break;
 										else if (img.GetPixel(i,j).G != img.GetPixel(x,j).G)
@@ -1155,6 +1157,8 @@ namespace PB2IMG2
 									{
 										if(listbox.Items.Contains( i + " " + y) == true)
 											break;
+										else if (img.GetPixel(i,y).A != 255)
+											break;
 										else if (img.GetPixel(i,j).R != img.GetPixel(i,y).R)
 											break;
 										else if (img.GetPixel(i,j).G != img.GetPixel(i,y).G)
@@ -1323,6 +1327,8 @@ namespace PB2IMG2
 									for (int x = j; x < totalx; x++)
 									{
 										if(listbox.Items.Contains( x + " " + i) == true)
+											break;
+										else if (img.GetPixel(x,i).A != 255)
 											break;
 										else if (img.GetPixel(j,i).R != img.GetPixel(x,i).R)
 											break;
@@ -1493,6 +1499,8 @@ namespace PB2IMG2
 									{
 										if(listbox.Items.Contains( j + " " + y) == true)
 											break;
+										else if (img.GetPixel(j,y).A != 255)
+											break;
 										else if (img.GetPixel(j,i).R != img.GetPixel(j,y).R)
 											break;
 										else if (img.GetPixel(j,i).G != img.GetPixel(j,y).G)
@@ -1659,6 +1667,8 @@ namespace PB2IMG2
 									for (int x = i; x < totalx; x++)
 									{
 										if(listbox.Items.Contains( x + " " + j) == true)
+											break;
+										else if (img.GetPixel(x,j).A != 255)
 											break;
 										else if (img.GetPixel(i,j).R != img.GetPixel(x,j).R)
 											break;
