@@ -1698,7 +1698,7 @@ namespace PB2IMG2
 										{
 											for (int x = i; x <= i + tx - 1; x++)
 											{
-												if (img.GetPixel(i, j).G == img.GetPixel(x, y).G)
+												if (img.GetPixel(i, j).R == img.GetPixel(x, y).R && img.GetPixel(i, j).G == img.GetPixel(x, y).G)
 													if (img.GetPixel(i, j).B == img.GetPixel(x, y).B)
 														listbox.Items.Add(x + " " + y);
 											}
@@ -1772,7 +1772,7 @@ namespace PB2IMG2
 									{
 										for (int x = i; x <= i + tx - 1; x++)
 										{
-											if (img.GetPixel(i, j).G == img.GetPixel(x, y).G)
+											if (img.GetPixel(i, j).R == img.GetPixel(x, y).R && img.GetPixel(i, j).G == img.GetPixel(x, y).G)
 												if (img.GetPixel(i, j).B == img.GetPixel(x, y).B)
 													listbox.Items.Add(x + " " + y);
 										}
