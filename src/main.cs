@@ -15,6 +15,7 @@ namespace PB2IMG2
 		}
 		private void Form_Load(object sender, EventArgs e)
 		{
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 			combobg.SelectedIndex = 3;
 		}
 		private void BtnSelectImgClick(object sender, EventArgs e)
