@@ -82,8 +82,9 @@ namespace PB2IMG2.Tests
 			Get<RadioButton>(mode).Checked = true;
 			Get<CheckBox>("checkalpha").Checked = alpha;
 			Get<Button>("btnexecute").PerformClick();
-			Assert.Equal(File.ReadAllText(xml), Get<RichTextBox>("txtboxxml").Text);
-			return File.ReadAllText(xml).Substring("<map>".Length);
+			string text = File.ReadAllText(xml);
+			Assert.Equal(text, Get<RichTextBox>("txtboxxml").Text);
+			return text.Substring("<map>".Length);
 		}
 		
 		// Draws the elements in the order written, at the default pixel size 10, on an empty grid of the image's size.
