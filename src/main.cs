@@ -98,10 +98,10 @@ namespace PB2IMG2
 			bary.Value = 0;
 			if ((File.Exists(txtboximglocation.Text)) && (File.Exists(txtboxxmllocation.Text)))
 			{
-			if (txtboxpixelx.Text.Trim() != null)
-			if (txtboxpixely.Text.Trim() != null)
-			if (txtboxxpos.Text.Trim() != null)
-			if (txtboxypos.Text.Trim() != null)
+			if (txtboxpixelx.Text.Trim() != "")
+			if (txtboxpixely.Text.Trim() != "")
+			if (txtboxxpos.Text.Trim() != "")
+			if (txtboxypos.Text.Trim() != "")
 			{
 				txtboxxpos.Text = txtboxxpos.Text.Replace(".",",");
 				txtboxypos.Text = txtboxypos.Text.Replace(".",",");

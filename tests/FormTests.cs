@@ -226,5 +226,17 @@ namespace PB2IMG2.Tests
 			string elements = Insert(Image("K"), "radiostandard", true);
 			Assert.Equal("<bg x=\"2.5\" y = \"0\" w=\"0.5\" h=\"0.5\" m=\"3\" c=\"#000000\" />", elements);
 		}
+		
+		[Fact]
+		public void EmptyPositionOrSize_InsertsNothing()
+		{
+			foreach (string name in new[] { "txtboxxpos", "txtboxypos", "txtboxpixelx", "txtboxpixely" })
+			{
+				string before = Get<TextBox>(name).Text;
+				Get<TextBox>(name).Text = " ";
+				Assert.Equal("", Insert(Image("K"), "radiostandard", true));
+				Get<TextBox>(name).Text = before;
+			}
+		}
 	}
 }
