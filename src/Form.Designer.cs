@@ -15,7 +15,7 @@ namespace PB2IMG2
 		private System.Windows.Forms.Button btnsavexml;
 		private System.Windows.Forms.TextBox txtboxpixelx;
 		private System.Windows.Forms.Label lblxsize;
-		private System.Windows.Forms.Label lvlysize;
+		private System.Windows.Forms.Label lblysize;
 		private System.Windows.Forms.TextBox txtboxpixely;
 		private System.Windows.Forms.Label lblypos;
 		private System.Windows.Forms.TextBox txtboxypos;
@@ -90,7 +90,7 @@ namespace PB2IMG2
 			this.btnsavexml = new System.Windows.Forms.Button();
 			this.txtboxpixelx = new System.Windows.Forms.TextBox();
 			this.lblxsize = new System.Windows.Forms.Label();
-			this.lvlysize = new System.Windows.Forms.Label();
+			this.lblysize = new System.Windows.Forms.Label();
 			this.txtboxpixely = new System.Windows.Forms.TextBox();
 			this.lblypos = new System.Windows.Forms.Label();
 			this.txtboxypos = new System.Windows.Forms.TextBox();
@@ -220,14 +220,14 @@ namespace PB2IMG2
 			this.lblxsize.TabIndex = 8;
 			this.lblxsize.Text = "PIXEL X SIZE   :";
 			// 
-			// lvlysize
+			// lblysize
 			// 
-			this.lvlysize.AutoSize = true;
-			this.lvlysize.Location = new System.Drawing.Point(278, 82);
-			this.lvlysize.Name = "lvlysize";
-			this.lvlysize.Size = new System.Drawing.Size(86, 13);
-			this.lvlysize.TabIndex = 10;
-			this.lvlysize.Text = "PIXEL Y SIZE   :";
+			this.lblysize.AutoSize = true;
+			this.lblysize.Location = new System.Drawing.Point(278, 82);
+			this.lblysize.Name = "lblysize";
+			this.lblysize.Size = new System.Drawing.Size(86, 13);
+			this.lblysize.TabIndex = 10;
+			this.lblysize.Text = "PIXEL Y SIZE   :";
 			// 
 			// txtboxpixely
 			// 
@@ -702,7 +702,7 @@ namespace PB2IMG2
 			this.Controls.Add(this.txtboxypos);
 			this.Controls.Add(this.lblxpos);
 			this.Controls.Add(this.txtboxxpos);
-			this.Controls.Add(this.lvlysize);
+			this.Controls.Add(this.lblysize);
 			this.Controls.Add(this.txtboxpixely);
 			this.Controls.Add(this.lblxsize);
 			this.Controls.Add(this.txtboxpixelx);
