@@ -73,11 +73,20 @@ namespace PB2IMG2.Tests
 			return path;
 		}
 		
+		// Types the image path and waits, as a user does, until the preview has loaded in the background.
+		void TypeImagePath(string image)
+		{
+			ManualResetEventSlim loaded = new ManualResetEventSlim();
+			Get<PictureBox>("imgbox").LoadCompleted += delegate { loaded.Set(); };
+			Get<TextBox>("txtboximglocation").Text = image;
+			Assert.True(loaded.Wait(5000));
+		}
+		
 		// Sets both paths, the mode and CHECK FOR ALPHA LAYER, clicks INSERT IMAGE and returns what it appended.
 		string Insert(string image, string mode, bool alpha)
 		{
 			string xml = Xml("<map>");
-			Get<TextBox>("txtboximglocation").Text = image;
+			TypeImagePath(image);
 			Get<TextBox>("txtboxxmllocation").Text = xml;
 			Get<RadioButton>(mode).Checked = true;
 			Get<CheckBox>("checkalpha").Checked = alpha;
@@ -153,7 +162,7 @@ namespace PB2IMG2.Tests
 		[Fact]
 		public void PreviewChecks_ClearAndBringBackBothPreviews()
 		{
-			Get<TextBox>("txtboximglocation").Text = Image("K");
+			TypeImagePath(Image("K"));
 			Get<TextBox>("txtboxxmllocation").Text = Xml("<map>");
 			Get<CheckBox>("checkxml").Checked = false;
 			Get<CheckBox>("checkimg").Checked = false;
